@@ -1,0 +1,6 @@
+/// <summary>
+/// A request to the server
+/// </summary>
+public class ServerRequest
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The server's answer
+/// </summary>
+public class WebServiceResponse
+{
+}
